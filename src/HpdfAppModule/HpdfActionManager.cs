@@ -1,5 +1,4 @@
 using System;
-using Friend;
 namespace HpdfAppModule
 {
 	/// <summary>

@@ -1,5 +1,4 @@
 using System;
-using Hpdf.Define.Characteristic;
 
 namespace HpdfAppModule
 {

@@ -1,6 +1,4 @@
 using System;
-using Hpdf.Define.UI;
-using HwpInfo;
 
 namespace HpdfAppModule
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using CliWrap.HwpParameterSet;
 using TalretecParameterSetModule;
-using Hpdf.Define.UI;
 
 namespace HpdfAppModule
 {

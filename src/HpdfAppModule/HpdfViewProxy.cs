@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using Friend;
 using Hpdf.Define.View;
-using HwpInfo;
 
 namespace HpdfAppModule {
 	/// <summary>
