@@ -88,6 +88,13 @@ namespace HpdfAppModule.Tests
 				Assert.True(wide == null);
 				Assert.True(ansi == null);
 			}
+
+			// A context disposed twice disposes its nodes twice: each buffer is freed once.
+			marshal_context context = new marshal_context();
+			context._clean_up_list.AddLast(new context_node(&wide, "twice"));
+			context._clean_up_list.AddLast(new context_node_char(&ansi, "twice"));
+			context.Dispose();
+			context.Dispose();
 		}
 	}
 }

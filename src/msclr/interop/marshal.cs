@@ -57,6 +57,7 @@ namespace msclr.interop
 			{
 				delete_array((void*)_ptr);
 			}
+			_ptr = null;
 		}
 
 		public void Dispose()
