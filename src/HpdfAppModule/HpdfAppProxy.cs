@@ -87,7 +87,7 @@ namespace HpdfAppModule
 
 			// A null manager or frame returns null before any proxy is created, so no proxy exists
 			// without a native frame.
-			IHpdfFrame* iHpdfFrame = (IHpdfFrame*)CHpdfFrameManager__CreateFrame(nativeFrameManager, ProductType.Hpdf);
+			IHpdfFrame* iHpdfFrame = CHpdfFrameManager__CreateFrame(nativeFrameManager, ProductType.Hpdf);
 			if (iHpdfFrame == null)
 				return null;
 

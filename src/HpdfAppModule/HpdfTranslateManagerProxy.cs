@@ -120,7 +120,7 @@ namespace HpdfAppModule
 		{
 			// Uses whatever the frame proxy holds now, so after the frame is destroyed a null
 			// frame is passed.
-			return (IHpdfTranslateManager*) CHpdfFrame__GetTranslateManager(m_FrameProxy.GetNativeFrame());
+			return CHpdfFrame__GetTranslateManager(m_FrameProxy.GetNativeFrame());
 		}       	
 	}
 }

@@ -51,11 +51,11 @@ namespace msclr.interop
 		{
 			if (disposing)
 			{
-				delete_array((void*)_ptr);
+				delete_array(_ptr);
 			}
 			else
 			{
-				delete_array((void*)_ptr);
+				delete_array(_ptr);
 			}
 			_ptr = null;
 		}
