@@ -30,11 +30,7 @@ namespace HpdfAppModule
 			{
 				if (mLock != null)
 				{
-					IDisposable disposable = mLock as IDisposable;
-					if (disposable != null)
-					{
-						disposable.Dispose();
-					}
+					(mLock as IDisposable)?.Dispose();
 
 					mLock = null;
 				}
@@ -63,21 +59,17 @@ namespace HpdfAppModule
 
 		  // The managed site is wrapped in a native object. Its pointer is kept so the native app
 		  // can call back into it.
-		  IntPtr ip = SiteCreator.CreateOfficeFrameworkSite(officeFrameworkSite);
-      void* officeFrameworkSitePtr = ip.ToPointer();
-
-      m_OfficeFrameworkSite = (TalretecOfficeUtil.IOfficeFrameworkSite*)officeFrameworkSitePtr ;
+			m_OfficeFrameworkSite = (TalretecOfficeUtil.IOfficeFrameworkSite*)SiteCreator.CreateOfficeFrameworkSite(officeFrameworkSite).ToPointer();
 			// m_Impl is set even when Init returns zero. m_IsInit then stays zero, so a later call
 			// runs the whole setup again.
 			m_IsInit = HpdfApp__Init(HpdfLoader.HpdfGetApp(), HpdfLoader.GetHpdfAppInstance(), m_OfficeFrameworkSite);
 			m_Impl = HpdfLoader.HpdfGetApp();
 
-			return m_IsInit!=0 ? true : false;;
+			return m_IsInit != 0;
 		}  
 
 		public unsafe HpdfFrameProxy CreateNewFrame()
 		{
-			HpdfFrameProxy hpdfFrameProxy;
 			// Frames and the frame manager come from the app context, while the other managers
 			// below come from the app itself.
 			CHpdfFrameManager* nativeFrameManager = CHpdfApp__GetFrameManager(HpdfLoader.HpdfGetAppCtx());
@@ -91,7 +83,7 @@ namespace HpdfAppModule
 			if (iHpdfFrame == null)
 				return null;
 
-			hpdfFrameProxy = new HpdfFrameProxy(this);
+			HpdfFrameProxy hpdfFrameProxy = new HpdfFrameProxy(this);
 			hpdfFrameProxy.InitNative((CHpdfFrame*)iHpdfFrame);
 
 			return hpdfFrameProxy;

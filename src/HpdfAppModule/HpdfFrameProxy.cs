@@ -57,11 +57,10 @@ namespace HpdfAppModule
 			m_HpdfFrameSite = null;
 			if(m_HpdfFrameEngineSite != null)
 			{ 
-				// The native site is destroyed and deleted through a local copy. The field is
-				// cleared afterwards, so a second call skips this block.
-				HpdfFrameSiteProxy* nativeFrameEngineSite = m_HpdfFrameEngineSite;
-				HpdfFrameSiteProxy__Destroy(nativeFrameEngineSite);
-				delete(nativeFrameEngineSite);
+				// The native site is destroyed and deleted. The field is cleared afterwards, so a
+				// second call skips this block.
+				HpdfFrameSiteProxy__Destroy(m_HpdfFrameEngineSite);
+				delete(m_HpdfFrameEngineSite);
 				m_HpdfFrameEngineSite = null;
 			}
 
@@ -88,10 +87,9 @@ namespace HpdfAppModule
 		/// </summary>
 		public unsafe void Destroy()		
 		{
-			CHpdfFrame* nativeFrame = m_pFrame;
-			if (nativeFrame != null)
+			if (m_pFrame != null)
 			{
-				CHpdfFrame_Destroy(nativeFrame, null);
+				CHpdfFrame_Destroy(m_pFrame, null);
 				m_pFrame = null;
 			}
 		}

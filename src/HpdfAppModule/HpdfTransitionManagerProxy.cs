@@ -72,10 +72,8 @@ namespace HpdfAppModule
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool ExistTransitionModule()
 		{
-			int nRet = CHpdfTransitionManager__ExistTransitionModule( m_Native);
 			// Any non-zero native result counts as the module being present.
-			bool isTrue = (nRet == 0)?false:true;
-			return isTrue;
+			return CHpdfTransitionManager__ExistTransitionModule(m_Native) != 0;
 		}
 
 		public unsafe int GetSelectMonitorIndex()

@@ -20,14 +20,9 @@ namespace msclr.interop
 			if (disposing)
 			{
 				// Only entries that implement IDisposable are disposed; other entries are skipped.
-				LinkedList<object>.Enumerator enumerator = _clean_up_list.GetEnumerator();
-				while (enumerator.MoveNext())
+				foreach (object node in _clean_up_list)
 				{
-					IDisposable to_clean_up = enumerator.Current as IDisposable;
-					if (to_clean_up != null)
-					{
-						to_clean_up.Dispose();
-					}
+					(node as IDisposable)?.Dispose();
 				}
 			}
 		}
