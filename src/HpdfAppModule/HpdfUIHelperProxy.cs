@@ -59,12 +59,7 @@ namespace HpdfAppModule
 		{
             // The helper is fetched from the frame on every call, so a frame destroyed in between
             // yields the fallback result rather than a stale pointer.
-            CHpdfUIHelper* uiHelper = null;
-            CHpdfFrame*    nativeFrame = m_Frame.GetNativeFrame();
-
-            if (nativeFrame != null)
-                uiHelper = CHpdfFrame_GetUIHelper(nativeFrame);
-
+			CHpdfUIHelper* uiHelper = GetNative();
             if(uiHelper == null)
 				return false;
 			else
@@ -73,12 +68,7 @@ namespace HpdfAppModule
 
 		public unsafe int GetItemCount(int ctrlId, int groupIndex)
 		{
-			CHpdfUIHelper* uiHelper = null;
-            CHpdfFrame* nativeFrame = m_Frame.GetNativeFrame();
-
-            if (nativeFrame != null)
-                uiHelper = CHpdfFrame_GetUIHelper(nativeFrame);
-
+			CHpdfUIHelper* uiHelper = GetNative();
             // Fallback values without a helper are false for queries, 0 for counts and -1 for the
             // selected index.
             if (uiHelper == null)
@@ -89,12 +79,7 @@ namespace HpdfAppModule
 
 		public unsafe int GetSelectedItemIndex(int ctrlId, int groupIndex)
 		{
-			CHpdfUIHelper* uiHelper = null;
-            CHpdfFrame* nativeFrame = m_Frame.GetNativeFrame();
-
-            if (nativeFrame != null)
-                uiHelper = CHpdfFrame_GetUIHelper(nativeFrame);
-
+			CHpdfUIHelper* uiHelper = GetNative();
             if (uiHelper == null)
 				return -1;
 			else
@@ -104,12 +89,7 @@ namespace HpdfAppModule
 		[return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public unsafe bool GetItemSet(int ctrlId, int groupIndex, int itemIndex, TalretecParameterSet set )
 		{
-			CHpdfUIHelper* uiHelper = null;
-            CHpdfFrame* nativeFrame = m_Frame.GetNativeFrame();
-
-            if (nativeFrame != null)
-                uiHelper = CHpdfFrame_GetUIHelper(nativeFrame);
-
+			CHpdfUIHelper* uiHelper = GetNative();
             if (uiHelper == null)
 				return false;
 
@@ -127,12 +107,7 @@ namespace HpdfAppModule
 		[return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public unsafe bool ApplyItem(int ctrlId, int groupIndex, int itemIndex)
 		{
-			CHpdfUIHelper* uiHelper = null;
-            CHpdfFrame* nativeFrame = m_Frame.GetNativeFrame();
-
-            if (nativeFrame != null)
-                uiHelper = CHpdfFrame_GetUIHelper(nativeFrame);
-
+			CHpdfUIHelper* uiHelper = GetNative();
             if (uiHelper == null)
 				return false;
 
@@ -142,12 +117,7 @@ namespace HpdfAppModule
 		[return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public unsafe bool IsAvailableProperty(int propertyCategory)
 		{
-			CHpdfUIHelper* uiHelper = null;
-            CHpdfFrame* nativeFrame = m_Frame.GetNativeFrame();
-
-            if (nativeFrame != null)
-                uiHelper = CHpdfFrame_GetUIHelper(nativeFrame);
-
+			CHpdfUIHelper* uiHelper = GetNative();
             if (uiHelper == null)
 				return false;
 
@@ -155,7 +125,7 @@ namespace HpdfAppModule
 		}
 		
 		/// <summary>
-		/// Does the same lookup that the methods above do inline.
+		/// The frame's native helper, or null once the frame is destroyed.
 		/// </summary>
 		private unsafe CHpdfUIHelper* GetNative() 
 		{
