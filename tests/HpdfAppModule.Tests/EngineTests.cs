@@ -12,7 +12,7 @@ namespace HpdfAppModule.Tests
 	}
 
 	/// <summary>
-	/// Job 1: the start of the module, as the host does it.
+	/// The start of the module, as the host does it.
 	/// </summary>
 	public class StartTests
 	{
@@ -34,7 +34,7 @@ namespace HpdfAppModule.Tests
 	}
 
 	/// <summary>
-	/// Jobs 2 to 9 and 11, each test from an app started with a site and one active frame.
+	/// The proxies over the engine, each test from an app started with a site and one active frame.
 	/// </summary>
 	public class EngineTests : IDisposable
 	{

@@ -10,7 +10,7 @@ using Xunit;
 namespace HpdfAppModule.Tests
 {
 	/// <summary>
-	/// Jobs that need no engine: translation data and flags, the error types, the marshaling helpers.
+	/// What needs no engine: translation data and flags, the error types, the marshaling helpers.
 	/// </summary>
 	public class ManagedTests
 	{
