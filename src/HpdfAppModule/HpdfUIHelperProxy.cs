@@ -99,9 +99,9 @@ namespace HpdfAppModule
 
 			// GetNative is read as a pointer to the native set pointer and dereferenced once to
 			// reach the set itself.
-			ITalretecParameterSet* napSet = *(ITalretecParameterSet**)set.GetNative();
+			ITalretecParameterSet* nativeSet = *(ITalretecParameterSet**)set.GetNative();
 
-			return CHpdfUIHelper_GetItemSet(uiHelper, ctrlId, groupIndex, itemIndex, napSet);
+			return CHpdfUIHelper_GetItemSet(uiHelper, ctrlId, groupIndex, itemIndex, nativeSet);
 		}
 		
 		[return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
